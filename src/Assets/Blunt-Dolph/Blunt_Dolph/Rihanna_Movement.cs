@@ -19,8 +19,7 @@ public class Rihanna_Movement : MonoBehaviour {
 		Debug.Log(this.gameObject.transform.position);
 		if (Input.GetKey (moveRight)) {
 				//since i used a float for my 'speed' then i need to set the velocity equal to it after
-				//messing with it, first we set the speed equal to a variable
-			float speed = this.speed;
+				//messing with it
 					//the next three lines are here because when you move back to move right, you get redirected to the right -
 					//by just one unit - and this avoids that! 
 			Vector2 velocity = rb.velocity;
@@ -28,21 +27,18 @@ public class Rihanna_Movement : MonoBehaviour {
 			rb.velocity = velocity;
 			transform.localScale = new Vector3(0.4796255f, 0.4796255f, 0.4796255f);
 		} else if (Input.GetKey (moveLeft)) {
-			float speed = this.speed * -1;
 			Vector2 velocity = rb.velocity;
-			velocity.x = speed;
+			velocity.x = -speed;
 			rb.velocity = velocity;
 			transform.localScale = new Vector3(-0.4796255f, 0.4796255f, 0.4796255f);
 		}
 		if (Input.GetKey (moveUp)) {
-			float speed = this.speed;
 			Vector2 velocity = rb.velocity;
 			velocity.y = speed;
 			rb.velocity = velocity;
 		} else if (Input.GetKey (moveDown)) {
-			float speed = this.speed * -1;
 			Vector2 velocity = rb.velocity;
-			velocity.y = speed;
+			velocity.y = -speed;
 			rb.velocity = velocity;
 		}
 	}
