@@ -16,7 +16,7 @@ public class Rihanna_Movement : MonoBehaviour {
 	
 	// Update is called once per frame
 	public virtual void Update (){
-		Debug.Log(this.gameObject.transform.position);
+		Debug.Log(transform.position);
 		if (Input.GetKey (moveRight)) {
 				//since i used a float for my 'speed' then i need to set the velocity equal to it after
 				//messing with it
